@@ -58,16 +58,15 @@ public class Angebot : MonoBehaviour
     }
     public virtual IEnumerator Replay()
     {
-        // Shares i with any earlier replay, so pressing R again mid-replay restarts the shared
-        // counter.
-        this.i = 0;
-        while (this.i < this.passos)
+        GameObject clone = this.ultimoObj;
+        int i = 0;
+        while (i < this.passos)
         {
-            this.posicaoClone.push(this.guardaPosicao[this.i]);
-            this.ultimoObj.transform.position = ((UnityEngine.Vector3)(this.posicaoClone[this.i]));
+            this.posicaoClone.push(this.guardaPosicao[i]);
+            clone.transform.position = ((UnityEngine.Vector3)(this.guardaPosicao[i]));
             // Plays back at 0.1 s per step, twice the 0.2 s sampling rate.
             yield return new WaitForSeconds(((float)(0.10f)));
-            ++this.i;
+            ++i;
         }
     }
 }
