@@ -39,7 +39,7 @@ public class Angebot : MonoBehaviour
         {
             this.guardaPosicao.push(this.transform.position);
             this.tempo = 0;
-            // Always the first sample, so posicao never changes after the first push.
+            // Always the first sample since the last R.
             this.posicao = ((UnityEngine.Vector3)(this.guardaPosicao[0]));
             this.passos++;
         }
@@ -54,16 +54,20 @@ public class Angebot : MonoBehaviour
             this.transform.position = this.firstPos;
             this.StartCoroutine(this.Replay());
             this.transform.position = this.firstPos;
+            this.guardaPosicao = new Array();
+            this.passos = 0;
         }
     }
     public virtual IEnumerator Replay()
     {
         GameObject clone = this.ultimoObj;
+        Array guarda = this.guardaPosicao;
+        int passos = this.passos;
         int i = 0;
-        while (i < this.passos)
+        while (i < passos)
         {
-            this.posicaoClone.push(this.guardaPosicao[i]);
-            clone.transform.position = ((UnityEngine.Vector3)(this.guardaPosicao[i]));
+            this.posicaoClone.push(guarda[i]);
+            clone.transform.position = ((UnityEngine.Vector3)(guarda[i]));
             // Plays back at 0.1 s per step, twice the 0.2 s sampling rate.
             yield return new WaitForSeconds(((float)(0.10f)));
             ++i;

@@ -35,12 +35,12 @@ public class JobsTest
         this.Play(2, null, 5);
         this.Play(3, null, 5);
         Assert.Null(GameObject.Find("Clone1"));
-        Assert.Equal("1 1 2 2 3 3 1", this.Play(3, "r", 7));
+        Assert.Equal("1 1 2 2 3 3 3", this.Play(3, "r", 7));
         Assert.Equal(1, this.personagem.transform.position.x);
         this.Play(4, null, 5);
         this.Play(5, null, 5);
-        Assert.Equal("1 1 2 2 3 3", this.Play(5, "r", 6, "Clone2"));
-        Assert.Equal("1 1 4 4 5 5", this.Play(1, "r", 6, "Clone2"));
+        Assert.Equal("1 1 4 4", this.Play(5, "r", 4, "Clone2"));
+        Assert.Equal("5 5 5 5", this.Play(1, "r", 4, "Clone2"));
     }
 
     [Fact]
