@@ -26,9 +26,7 @@ public class Angebot : MonoBehaviour
     public virtual void Start()
     {
         this.firstPos = this.transform.position;
-        {
-            this.i = 0;
-        }
+        this.i = 0;
     }
     public virtual void Update()
     {
@@ -46,7 +44,7 @@ public class Angebot : MonoBehaviour
         if (Input.GetKeyDown("r"))
         {
             this.lastPos = this.transform.position;
-            this.ultimoObj = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.GameObject)(this.prefab)), this.firstPos, Quaternion.identity)));
+            this.ultimoObj = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.prefab, this.firstPos, Quaternion.identity)));
             this.clones++;
             this.ultimoObj.name = "Clone" + this.clones;
             // Moved before and after starting the coroutine; the coroutine runs its first step
@@ -69,7 +67,7 @@ public class Angebot : MonoBehaviour
             this.posicaoClone.push(guarda[i]);
             clone.transform.position = ((UnityEngine.Vector3)(guarda[i]));
             // Plays back at 0.1 s per step, twice the 0.2 s sampling rate.
-            yield return new WaitForSeconds(((float)(0.10f)));
+            yield return new WaitForSeconds(0.10f);
             ++i;
         }
     }
